@@ -728,9 +728,6 @@ namespace Ranger
             // clear the chart
             chart_result.Bars.Clear();
 
-            // we can only have 10 in the top 10
-            const int MAXINDUSTRY = 10;
-
             // we are using the customer chart
             ActiveChart = ChartShown.Chart_Cust;
 
@@ -795,12 +792,11 @@ namespace Ranger
 
             // determine the largest number it can be
             int num_add = 0;
-            // With fewer than 10 distinct customers, every one of them is shown and num_Show is
-            // ignored. Otherwise the smaller of the list size and num_Show is used, and the loop
-            // below then takes entries from the end of the list. For example, 25 customers with
-            // num_Show at 12 gives 12 bars, 6 customers with num_Show at 3 gives 6 bars, and 15
-            // customers with num_Show at 30 gives 15 bars.
-            if( industry.Count < MAXINDUSTRY || industry.Count < (int)num_Show.Value )
+            // The smaller of the list size and num_Show is used, and the loop below then takes
+            // entries from the end of the list. For example, 25 customers with num_Show at 12
+            // gives 12 bars, 6 customers with num_Show at 3 gives 3 bars, and 15 customers with
+            // num_Show at 30 gives 15 bars.
+            if( industry.Count < (int)num_Show.Value )
                 num_add = industry.Count;
             else
                 num_add = (int)num_Show.Value;
@@ -864,9 +860,6 @@ namespace Ranger
 
             // clear the chart
             chart_result.Bars.Clear();
-
-            // we can only have 10 in the top 10
-            const int MAXINDUSTRY = 10;
 
           
             // show the status bar
@@ -934,10 +927,9 @@ namespace Ranger
 
             // determine the largest number it can be
             int num_add = 0;
-            // Same rule as the customer chart: fewer than 10 distinct items shows them all,
-            // otherwise the smaller of the list size and num_Show. Bars are read from the end of
-            // the ascending list, so the largest count comes first.
-            if( items.Count < MAXINDUSTRY || items.Count < (int)num_Show.Value )
+            // Same rule as the customer chart: the smaller of the list size and num_Show. Bars
+            // are read from the end of the ascending list, so the largest count comes first.
+            if( items.Count < (int)num_Show.Value )
                 num_add = items.Count;
             else
                 num_add = (int)num_Show.Value;
@@ -982,9 +974,6 @@ namespace Ranger
 
             // clear the chart
             chart_result.Bars.Clear();
-
-            // we can only have 10 in the top 10
-            const int MAXINDUSTRY = 10;
 
           
             // show the status bar
@@ -1054,7 +1043,7 @@ namespace Ranger
             int num_add = 0;
             // Same limit rule as the other rankings. The ranking here is on summed quantities, so
             // the sort and the bar order follow quantity rather than claim lines.
-            if( items.Count < MAXINDUSTRY || items.Count < (int)num_Show.Value )
+            if( items.Count < (int)num_Show.Value )
                 num_add = items.Count;
             else
                 num_add = (int)num_Show.Value;

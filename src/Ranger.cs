@@ -173,9 +173,8 @@ namespace Ranger {
 						dateClosed = DateTime.Parse(reader.ReadString());
 						reader.ReadEndElement();
 
-						reader.ReadStartElement("notes");
-						string notes = reader.ReadString();
-						reader.ReadEndElement();
+						// ReadElementString also reads empty notes, which are written as <notes />.
+						string notes = reader.ReadElementString("notes");
 
 						reader.ReadStartElement("caseclosed");
 						bool caseClosed;
@@ -193,15 +192,15 @@ namespace Ranger {
 						int caseType = reader.ReadContentAsInt();
 						reader.ReadEndElement();
 
-						// The stored dates are applied after Add, and the closed state is applied
-						// after the dates.
+						// The closed state is applied after Add, and the stored dates after it,
+						// because CompleteClaim stamps the current time as the completion date.
 						int index = Cases.Add(caseType, caseNum, company, notes);
+						if (caseClosed)
+							Cases.CompleteClaim(index);
+
 						Cases.SetDateCompleted(index, dateClosed);
 						Cases.SetDateCreated(index, dateCreated);
 						Cases.SetDateModified(index, dateModified);
-
-						if (caseClosed)
-							Cases.CompleteClaim(index);
 
 						// An itemlist holds flat pairs of itemname and itemquantity elements with
 						// no wrapper, so each itemname must be followed directly by its
@@ -471,7 +470,8 @@ namespace Ranger {
 							writer.WriteEndElement();
 						}
 
-						writer.WriteEndElement();
+						// The item list is closed in full, since LoadData cannot read <itemlist />.
+						writer.WriteFullEndElement();
 						writer.WriteEndElement();
 						pr.pb_Progress.PerformStep();
 					}
@@ -549,6 +549,139 @@ namespace Ranger {
 		public void SetDateCreated(int index, DateTime date) => Cases.SetDateCreated(index, date);
 		public void SetDateModified(int index, DateTime date) => Cases.SetDateModified(index, date);
 
+	}
+
+	/// <summary>
+	/// A panel whose background is a linear gradient from ColorA to ColorB
+	/// </summary>
+	public class GradientPanel : Panel {
+		private System.Drawing.Color _colorA = System.Drawing.Color.White;
+		private System.Drawing.Color _colorB = System.Drawing.Color.Black;
+		private LinearGradientMode _fillStyle = LinearGradientMode.Vertical;
+
+		public GradientPanel() {
+			ResizeRedraw = true;
+		}
+
+		public System.Drawing.Color ColorA {
+			get => _colorA;
+			set { _colorA = value; Invalidate(); }
+		}
+
+		public System.Drawing.Color ColorB {
+			get => _colorB;
+			set { _colorB = value; Invalidate(); }
+		}
+
+		public LinearGradientMode GradientFillStyle {
+			get => _fillStyle;
+			set { _fillStyle = value; Invalidate(); }
+		}
+
+		protected override void OnPaintBackground(PaintEventArgs e) {
+			if (ClientRectangle.Width == 0 || ClientRectangle.Height == 0)
+				return;
+			using (var brush = new LinearGradientBrush(ClientRectangle, ColorA, ColorB, GradientFillStyle))
+				e.Graphics.FillRectangle(brush, ClientRectangle);
+		}
+	}
+
+	/// <summary>
+	/// One bar of a SimpleChart: its label, its value and the text shown when the mouse rests on it
+	/// </summary>
+	public class BarItem {
+		public string Text;
+		public double Value;
+		public string ToolTip;
+
+		public BarItem(string text, double value, string toolTip) {
+			Text = text;
+			Value = value;
+			ToolTip = toolTip;
+		}
+	}
+
+	/// <summary>
+	/// Edits a BarItemCollection in the forms designer. The item type, BarItem, is taken from the
+	/// collection's indexer.
+	/// </summary>
+	public class BarItemCollectionEditor : CollectionEditor {
+		public BarItemCollectionEditor(Type type) : base(type) {
+		}
+	}
+
+	/// <summary>
+	/// Draws its Bars side by side, each as high as its value against the largest, with its label
+	/// below it
+	/// </summary>
+	public class SimpleChart : Control {
+		private readonly BarItemCollection _bars = new BarItemCollection();
+		private readonly ToolTip _tip = new ToolTip();
+		private System.Drawing.Rectangle[] _slots = new System.Drawing.Rectangle[0];
+		private System.Drawing.Rectangle[] _rects = new System.Drawing.Rectangle[0];
+		private int _hover = -1;
+
+		public SimpleChart() {
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer |
+				ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public BarItemCollection Bars => _bars;
+
+		/// <summary>
+		/// Lays the bars out again and repaints
+		/// </summary>
+		public void RebuildChart() {
+			int count = Bars.Count;
+			_slots = new System.Drawing.Rectangle[count];
+			_rects = new System.Drawing.Rectangle[count];
+			double max = 0;
+			foreach (BarItem bar in Bars)
+				max = Math.Max(max, bar.Value);
+			// The labels take three lines below the bars.
+			int labelHeight = Font.Height * 3;
+			int top = Font.Height;
+			int chartHeight = Math.Max(0, ClientSize.Height - labelHeight - top);
+			for (int i = 0; i < count; i++) {
+				int left = ClientSize.Width * i / count;
+				int width = ClientSize.Width * (i + 1) / count - left;
+				int height = max > 0 ? (int)(chartHeight * Bars[i].Value / max) : 0;
+				_slots[i] = new System.Drawing.Rectangle(left, 0, width, ClientSize.Height);
+				_rects[i] = new System.Drawing.Rectangle(left + width / 6, top + chartHeight - height, width * 2 / 3, height);
+			}
+			_hover = -1;
+			Invalidate();
+		}
+
+		protected override void OnResize(EventArgs e) {
+			base.OnResize(e);
+			RebuildChart();
+		}
+
+		protected override void OnPaint(PaintEventArgs e) {
+			base.OnPaint(e);
+			e.Graphics.Clear(BackColor);
+			// The labels are drawn in white on a dark background and in black on a light one.
+			System.Drawing.Color ink = BackColor.GetBrightness() < 0.5f ? System.Drawing.Color.White : System.Drawing.Color.Black;
+			using (var text = new System.Drawing.SolidBrush(ink))
+			using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center }) {
+				for (int i = 0; i < _rects.Length && i < Bars.Count; i++) {
+					e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, _rects[i]);
+					var label = new System.Drawing.RectangleF(_slots[i].Left, _rects[i].Bottom + 2, _slots[i].Width, Font.Height * 3);
+					e.Graphics.DrawString(Bars[i].Text, Font, text, label, format);
+				}
+			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e) {
+			base.OnMouseMove(e);
+			int hover = Array.FindIndex(_slots, r => r.Contains(e.Location));
+			if (hover != _hover) {
+				_hover = hover;
+				_tip.SetToolTip(this, hover >= 0 && hover < Bars.Count ? Bars[hover].ToolTip : null);
+			}
+		}
 	}
 
 	/// <summary>

@@ -636,6 +636,7 @@ namespace Ranger {
             this.searchToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Alt)));
             this.searchToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
             this.searchToolStripMenuItem.Text = "Sea&rch";
+            this.searchToolStripMenuItem.Click += new System.EventHandler(this.btn_Search_Click);
 
             this.ts_Tools_ReopenCase.BackColor = System.Drawing.Color.Gainsboro;
             this.ts_Tools_ReopenCase.Image = global::Ranger.Properties.Resources.Icon_ReopenCase;
@@ -1190,6 +1191,7 @@ namespace Ranger {
                 //Update the lists
                 Repository.PopulateWarrantyList(lv_Warranties);
                 Repository.PopulateCreditList(lv_Credit);
+                UpdateListTops();
                 //The Database has changed
                 this.Repository.Cases.HasChanged = true;
             }
@@ -1592,8 +1594,10 @@ namespace Ranger {
             savefile.OverwritePrompt = true;
             if (savefile.ShowDialog() == DialogResult.OK) {
                 // Filename changes before saving, so the data is written to the chosen file and
-                // the title then shows it.
+                // the title then shows it. SaveData writes only changed cases, so they are marked
+                // changed for the new file.
                 Repository.Filename = savefile.FileName;
+                Repository.Cases.HasChanged = true;
                 Repository.SaveData();
                 //Set the filename and the title bar
                 SetTitleBar();
@@ -1660,6 +1664,7 @@ namespace Ranger {
                 //Update the lists
                 Repository.PopulateWarrantyList(lv_Warranties);
                 Repository.PopulateCreditList(lv_Credit);
+                UpdateListTops();
                 //The Database has changed
                 this.Repository.Cases.HasChanged = true;
             }
