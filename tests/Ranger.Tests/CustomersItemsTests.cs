@@ -8,13 +8,6 @@ using Xunit;
 /// </summary>
 public class CustomersItemsTests {
 
-    private static Manager Load(string file) {
-        var m = new Manager();
-        m.Filename = file;
-        m.LoadData();
-        return m;
-    }
-
     private static void Name(string name) {
         Ui.OnNext<EditCustomerDetails>(d => {
             Ui.Find<TextBox>(d, "txt_Name").Text = name;
@@ -28,7 +21,7 @@ public class CustomersItemsTests {
 
     [Fact]
     public void AddRenameAndDeleteCustomers() {
-        Manager m = Load(Ui.Database(Ui.NewFolder()));
+        Manager m = Ui.Load(Ui.Database(Ui.NewFolder()));
         m.Cases.HasChanged = false;
         using (var form = new EditCustomers(m)) {
             form.Show();
@@ -48,12 +41,12 @@ public class CustomersItemsTests {
             Assert.Equal(new[] { "Bolt Ltd", "Cobalt", "Dino" }, Ui.Column(lv, 0));
         }
         Assert.True(m.SaveData());
-        Assert.Equal(new[] { "Bolt Ltd", "Cobalt", "Dino" }, Load(m.Filename).Customers.Cast<string>());
+        Assert.Equal(new[] { "Bolt Ltd", "Cobalt", "Dino" }, Ui.Load(m.Filename).Customers.Cast<string>());
     }
 
     [Fact]
     public void AddChangeAndDeleteItems() {
-        Manager m = Load(Ui.Database(Ui.NewFolder()));
+        Manager m = Ui.Load(Ui.Database(Ui.NewFolder()));
         m.Cases.HasChanged = false;
         using (var form = new EditItems(m)) {
             form.Show();
@@ -74,7 +67,7 @@ public class CustomersItemsTests {
         }
         Assert.True(m.SaveData());
         Assert.Equal(new[] { "CUP=Coffee cup", "POT=Tea pot" },
-            Load(m.Filename).Items.Select(i => i.Item + "=" + i.Description));
+            Ui.Load(m.Filename).Items.Select(i => i.Item + "=" + i.Description));
     }
 
     [Fact]

@@ -8,13 +8,6 @@ using Xunit;
 /// </summary>
 public class DataTests {
 
-    private static Manager Load(string file) {
-        var m = new Manager();
-        m.Filename = file;
-        m.LoadData();
-        return m;
-    }
-
     private static string Describe(Manager m) {
         return string.Join("\n", m.Cases.Select(c =>
             string.Join("|", c.ClaimType, c.ClaimNumber, c.Customer, c.Notes, c.IsOpen,
@@ -27,7 +20,7 @@ public class DataTests {
     [Fact]
     public void ASavedDatabaseOpensWithEveryValue() {
         string dir = Ui.NewFolder();
-        Manager saved = Load(Ui.Database(dir));
+        Manager saved = Ui.Load(Ui.Database(dir));
         saved.CreateNewClaim(2, "RAC3", "Bolt", "two\nlines", "LID", 7);
         saved.Cases.Add(1, "RA3", "Cobalt", "");
         saved.SetDateCreated(1, new DateTime(2025, 1, 2, 3, 4, 5));
@@ -35,7 +28,7 @@ public class DataTests {
         saved.SetDateClosed(1, new DateTime(2025, 3, 4, 5, 6, 7));
         Assert.True(saved.SaveData());
 
-        Manager loaded = Load(saved.Filename);
+        Manager loaded = Ui.Load(saved.Filename);
         Assert.Equal(6, loaded.Cases.Count);
         Assert.Equal(Describe(saved), Describe(loaded));
         Assert.Equal(new DateTime(2025, 3, 4, 5, 6, 7), loaded.GetDateClosed(1));
@@ -45,11 +38,11 @@ public class DataTests {
     [Fact]
     public void SaveWritesNothingUnlessTheCasesChanged() {
         string dir = Ui.NewFolder();
-        Manager m = Load(Ui.Database(dir));
+        Manager m = Ui.Load(Ui.Database(dir));
         m.Cases.HasChanged = false;
         m.Customers.Add("Dino");
         Assert.False(m.SaveData());
-        Assert.False(Load(m.Filename).Customers.Contains("Dino"));
+        Assert.False(Ui.Load(m.Filename).Customers.Contains("Dino"));
     }
 
     [Fact]
@@ -68,7 +61,7 @@ public class DataTests {
 
     [Fact]
     public void ListAllClaimsDumpsEveryClaim() {
-        string text = Load(Ui.Database(Ui.NewFolder())).ListAllClaims();
+        string text = Ui.Load(Ui.Database(Ui.NewFolder())).ListAllClaims();
         Assert.StartsWith("Total Number of Claims: 4\n\nClaim #RA1 (this is a Warranty)\n", text);
         Assert.Contains("\nCustomer: Acme\nNotes: lid broken\nTotal Items: 2\nLID\tQuantity: 2\nCUP\tQuantity: 1\n", text);
         Assert.Contains("Claim #RAC2 (this is a Credit)\n", text);

@@ -10,13 +10,6 @@ using Xunit;
 /// </summary>
 public class MainWindowTests {
 
-    private static Manager Load(string file) {
-        var m = new Manager();
-        m.Filename = file;
-        m.LoadData();
-        return m;
-    }
-
     [Fact]
     public void StartOpensTheDefaultFileAndListsOpenClaims() {
         string dir = Ui.NewFolder();
@@ -67,7 +60,7 @@ public class MainWindowTests {
             Ui.Menu(form, "saveToolStripMenuItem");
             Assert.Equal("Save Data", box());
         }
-        Assert.False(Load(file).IsCaseOpen(0));
+        Assert.False(Ui.Load(file).IsCaseOpen(0));
     }
 
     [Fact]
@@ -80,7 +73,7 @@ public class MainWindowTests {
             Ui.Menu(form, "saveAsToolStripMenuItem");
             Assert.Contains("[" + copy + "]", form.Text);
         }
-        Manager m = Load(copy);
+        Manager m = Ui.Load(copy);
         Assert.Equal(4, m.Cases.Count);
         Assert.Equal(3, m.Customers.Count);
         Assert.Equal(2, m.Items.Count);
@@ -95,7 +88,7 @@ public class MainWindowTests {
         form.Repository.Cases.HasChanged = true;
         Ui.Click(form, "btn_Exit");
         Assert.True(form.IsDisposed);
-        Assert.True(Load(file).Customers.Contains("Dino"));
+        Assert.True(Ui.Load(file).Customers.Contains("Dino"));
     }
 
     [Fact]

@@ -8,13 +8,6 @@ using Xunit;
 /// </summary>
 public class StatsTests {
 
-    private static Manager Load(string file) {
-        var m = new Manager();
-        m.Filename = file;
-        m.LoadData();
-        return m;
-    }
-
     private static string Bars(Form form) {
         return string.Join(";", Ui.Find<SimpleChart>(form, "chart_result").Bars.Cast<BarItem>()
             .Select(b => b.Value + ":" + b.Text.Replace("\n", "/")));
@@ -34,7 +27,7 @@ public class StatsTests {
     [InlineData("rb_Top10ItemQuant", "10:is claimed 10 times/CUP;3:is claimed 3 times/LID",
         "The Top 2 Items with most claims: (Total number of Items: 13)")]
     public void EachButtonDrawsItsChart(string button, string bars, string description) {
-        using (var form = new Form_Stats(Load(Ui.Database(Ui.NewFolder())))) {
+        using (var form = new Form_Stats(Ui.Load(Ui.Database(Ui.NewFolder())))) {
             form.Show();
             Ui.Find<RadioButton>(form, button).PerformClick();
             Assert.Equal(bars, Bars(form));
@@ -44,7 +37,7 @@ public class StatsTests {
 
     [Fact]
     public void NumberToShowLimitsAndRedrawsTheRanking() {
-        Manager m = Load(Ui.Database(Ui.NewFolder()));
+        Manager m = Ui.Load(Ui.Database(Ui.NewFolder()));
         foreach (string cust in new[] { "Dino", "Emu", "Fox" })
             m.Cases.Add(1, "RA" + cust, cust, "");
         using (var form = new Form_Stats(m)) {

@@ -48,6 +48,16 @@ internal static class Ui {
     }
 
     /// <summary>
+    /// Opens a database as the program does, through Manager.LoadData.
+    /// </summary>
+    public static Manager Load(string file) {
+        var m = new Manager();
+        m.Filename = file;
+        m.LoadData();
+        return m;
+    }
+
+    /// <summary>
     /// Starts the main window with its settings in folder.
     /// </summary>
     public static RangerForm Start(string folder) {
