@@ -16,7 +16,8 @@ public class ToolsTests {
         string file = Ui.Database(Ui.NewFolder());
         using (RangerForm form = Ui.Start(dir)) {
             Ui.OnNext<PrefsForm>(p => {
-                Ui.Find<TextBox>(p, "txt_DefaultFile").Text = file;
+                Ui.ChooseFile(file);
+                Ui.Click(p, "btn_Browse");
                 Ui.Click(p, "btn_OK");
             });
             Ui.Click(form, "btn_Prefs");
