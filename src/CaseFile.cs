@@ -515,7 +515,7 @@ namespace Ranger
             // An out-of-range index throws ArgumentException instead of returning a value.
             if (index >= 0 && index < Count) 
             {
-                return this[index].IsOpen;
+                return !this[index].IsOpen;
             } 
             throw new ArgumentException("Invalid index");
         }

@@ -99,10 +99,10 @@ namespace Ranger
             if (dr == DialogResult.Yes) 
             {
                 Repository.Customers.Remove(cust);
+                // Raising the case file's flag makes its HasChanged report true until it is set back
+                // to false.
+                Repository.Cases.HasChanged = true;
             }
-            // Raising the case file's flag makes its HasChanged report true until it is set back
-            // to false.
-            Repository.Cases.HasChanged = true;
             ResetCustList();
         }
 

@@ -843,6 +843,7 @@ namespace Ranger
         /// </summary>
         protected override void OnLoad( System.EventArgs e)
         {
+            base.OnLoad( e );
  	        // Restores the saved size when the form is first shown.
  	        FormPositionHelper.SetSize( this );
         }

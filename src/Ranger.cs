@@ -115,7 +115,7 @@ namespace Ranger {
 
 		public int GetTotalNumberOfItemsInClaim(int index) => Cases.GetTotalItems(index);
 
-		public bool IsCaseOpen(int index) => Cases.IsClaimClosed(index);
+		public bool IsCaseOpen(int index) => !Cases.IsClaimClosed(index);
 
 		public string ListAllClaims() {
 			return Cases.DumpClaims();
@@ -129,7 +129,7 @@ namespace Ranger {
 			if (Filename == "")
 				return;
 
-			XmlReader reader;
+			XmlReader reader = null;
 
 			using (var pr = new Progress()) {
 				pr.pb_Progress.Minimum = 0;
@@ -229,11 +229,15 @@ namespace Ranger {
 				} catch (FileNotFoundException) { } catch (ArgumentNullException) { } catch (DirectoryNotFoundException) {
 					MessageBox.Show("The Ranger Datafile is not where Ranger is expecting it.\nPlease go to the Options and reset the Default Datafile", "Can't find datafile");
 					return;
+				} finally {
+					// A load ends in an XmlException, so the reader is closed here.
+					reader?.Close();
 				}
 
 				// Load the customer file
+				XmlReader cReader = null;
 				try {
-					XmlReader cReader = XmlReader.Create(CustomerFilename);
+					cReader = XmlReader.Create(CustomerFilename);
 
 					cReader.ReadStartElement("ranger");
 					cReader.ReadStartElement("customers");
@@ -249,11 +253,14 @@ namespace Ranger {
 					cReader.Close();
 				} catch (XmlException) {
 				} catch (FileNotFoundException) {
+				} finally {
+					cReader?.Close();
 				}
 
 				// load the items
+				XmlReader iReader = null;
 				try {
-					XmlReader iReader = XmlReader.Create(ItemsFilename);
+					iReader = XmlReader.Create(ItemsFilename);
 
 					iReader.ReadStartElement("ranger");
 					iReader.ReadStartElement("items");
@@ -275,6 +282,8 @@ namespace Ranger {
 					iReader.Close();
 				} catch (XmlException) {
 				} catch (FileNotFoundException) {
+				} finally {
+					iReader?.Close();
 				}
 			}
 
@@ -383,6 +392,8 @@ namespace Ranger {
 							writer = new XmlTextWriter(Filename, null);
 							break;
 						} catch (IOException) {
+							// The file can't be written, for example while another program holds it.
+							return false;
 						} catch (ArgumentException) {
 							// When this branch asks for a new name, setting Filename also renames
 							// the customer and item files. The continue then tries to open the

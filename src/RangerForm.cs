@@ -1233,9 +1233,6 @@ namespace Ranger {
                     // The catch below then returns without opening the editor.
                     i = Repository.GetIndexFromClaimNumber(
                         lv_Credit.SelectedItems[0].SubItems[CNumber.DisplayIndex].Text);
-                    // The row position is kept, not the claim, and the same position is reselected
-                    // after the list is rebuilt.
-                    selitem = lv_Credit.SelectedItems[0].Index;
                 } catch (ArgumentOutOfRangeException) {
                     return;
                 }
@@ -1248,6 +1245,9 @@ namespace Ranger {
                 }
                 //Focus
                 lv_Credit.Focus();
+                // The claim is found again by its number, as the rebuilt list may hold it at
+                // another row.
+                selitem = lv_Credit.FindItemWithText(Repository.GetClaimNumber(i), false, 0, false).Index;
                 lv_Credit.Items[selitem].Selected = true;
                 lv_Credit.EnsureVisible(selitem);
             }
@@ -1374,9 +1374,6 @@ namespace Ranger {
                     // The catch below then returns without opening the editor.
                     i = Repository.GetIndexFromClaimNumber(
                         lv_Warranties.SelectedItems[0].SubItems[Number.DisplayIndex].Text);
-                    // The row position is kept, not the claim, and the same position is reselected
-                    // after the list is rebuilt.
-                    selitem = lv_Warranties.SelectedItems[0].Index;
                 } catch (ArgumentOutOfRangeException) {
                     return;
                 }
@@ -1389,6 +1386,9 @@ namespace Ranger {
                 }
                 //Focus
                 lv_Warranties.Focus();
+                // The claim is found again by its number, as the rebuilt list may hold it at
+                // another row.
+                selitem = lv_Warranties.FindItemWithText(Repository.GetClaimNumber(i), false, 0, false).Index;
                 lv_Warranties.Items[selitem].Selected = true;
                 lv_Warranties.EnsureVisible(selitem);
             }
@@ -1541,7 +1541,8 @@ namespace Ranger {
         /// <param name="e"></param>
         private void newToolStripMenuItem_Click(object sender, EventArgs e) {
             //Save the existing database
-            this.Repository.SaveData();
+            if (!SaveOrDiscard())
+                return;
             //Set a new filename
             this.Repository.Filename = "";
             //Empty all the Databases, then open
@@ -1562,7 +1563,8 @@ namespace Ranger {
         /// <param name="e"></param>
         private void openToolStripMenuItem_Click(object sender, EventArgs e) {
             //Save the existing database
-            Repository.SaveData();
+            if (!SaveOrDiscard())
+                return;
             //Get the file
             OpenFileDialog openfile = new OpenFileDialog();
             // Only .rang files are offered, and CheckFileExists rejects names that do not exist.
@@ -1577,6 +1579,7 @@ namespace Ranger {
                 // chosen file.
                 ProcessOpenFile();
             }
+            openfile.Dispose();
         }
 
         /// <summary>
@@ -1602,6 +1605,18 @@ namespace Ranger {
                 //Set the filename and the title bar
                 SetTitleBar();
             }
+            savefile.Dispose();
+        }
+
+        /// <summary>
+        /// Saves the current database. When it was not saved, the user decides whether its changes
+        /// may be discarded.
+        /// </summary>
+        /// <returns>False when the unsaved changes are to be kept</returns>
+        private bool SaveOrDiscard() {
+            return Repository.SaveData() || !Repository.Cases.HasChanged ||
+                MessageBox.Show("The current Database was not saved.\nDo you want to discard its changes?", "Save Database",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
         }
 
         #endregion
@@ -1622,8 +1637,8 @@ namespace Ranger {
         /// Event: When the form is closed
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e) {
-            //Save the Data
-            Repository.SaveData();
+            //Save the Data, and stay open if the user keeps changes that were not saved
+            e.Cancel = !SaveOrDiscard();
             //Save the current size
             FormPositionHelper.SaveSize(this);
             // Data and window size are stored on every close, including Exit, which goes through

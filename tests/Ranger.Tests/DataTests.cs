@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Ranger;
 using Xunit;
@@ -29,10 +30,15 @@ public class DataTests {
         Assert.True(saved.SaveData());
 
         Manager loaded = Ui.Load(saved.Filename);
+        // A load lets go of all three files.
+        foreach (string f in new[] { loaded.Filename, loaded.CustomerFilename, loaded.ItemsFilename })
+            new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.None).Dispose();
         Assert.Equal(6, loaded.Cases.Count);
         Assert.Equal(Describe(saved), Describe(loaded));
         Assert.Equal(new DateTime(2025, 3, 4, 5, 6, 7), loaded.GetDateClosed(1));
         Assert.False(loaded.IsCaseOpen(1));
+        Assert.True(loaded.Cases.IsClaimClosed(1));
+        Assert.False(loaded.Cases.IsClaimClosed(0));
     }
 
     [Fact]

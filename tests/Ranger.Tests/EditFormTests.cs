@@ -59,8 +59,12 @@ public class EditFormTests {
         Ui.Database(dir);
         using (RangerForm form = Ui.Start(dir)) {
             DateTime modified = form.Repository.GetDateModified(0);
-            Ui.Find<ListView>(form, "lv_Warranties").Items[0].Selected = true;
+            var lv = Ui.Find<ListView>(form, "lv_Warranties");
+            Ui.Find<CheckBox>(form, "cb_FiltWarr").Checked = false;
+            Ui.ClickColumn(lv, 1);
+            lv.Items[0].Selected = true;
             Ui.OnNext<EditForm>(f => {
+                Ui.Find<ComboBox>(f, "cmb_Customer").SelectedItem = "Cobalt";
                 Ui.Find<TextBox>(f, "txt_Notes").Text = "lid and cup";
                 Ui.Find<ListView>(f, "lv_Items").Items[0].Selected = true;
                 Ui.Click(f, "btn_RemoveItem");
@@ -73,7 +77,11 @@ public class EditFormTests {
             Assert.Equal("CUPx1,LIDx6", Lines(form.Repository, 0));
             Assert.True(form.Repository.GetDateModified(0) > modified);
             Assert.Equal("RA1", form.Repository.GetClaimNumber(0));
+            Assert.Equal("Cobalt", form.Repository.GetCustomerName(0));
             Assert.True(form.Repository.Cases.HasChanged);
+            // The edited claim stays selected, though the sorted list now holds it lower down.
+            Assert.Equal(new[] { "RA2", "RA1" }, Ui.Column(lv, 0));
+            Assert.Equal("RA1", lv.SelectedItems[0].Text);
         }
     }
 

@@ -37,9 +37,20 @@ public class MainWindowTests {
     [Fact]
     public void NewEmptiesTheDatabase() {
         string dir = Ui.NewFolder();
-        Ui.Database(dir);
+        string file = Ui.Database(dir);
         using (RangerForm form = Ui.Start(dir)) {
+            // While the changes can't be saved, they are kept unless the user lets them go.
+            form.Repository.CloseClaim(0);
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                var box = Ui.Reply(DialogResult.No);
+                Ui.Menu(form, "newToolStripMenuItem");
+                Assert.Equal("Save Database", box());
+            }
+            Assert.Contains("[" + file + "]", form.Text);
+            Assert.Equal(4, form.Repository.Cases.Count);
+
             Ui.Menu(form, "newToolStripMenuItem");
+            Assert.False(Ui.Load(file).IsCaseOpen(0));
             Assert.Equal("Ranger v1.0.0.0 - Current Database: []", form.Text);
             Assert.Empty(Ui.Find<ListView>(form, "lv_Credit").Items);
             Assert.Empty(form.Repository.Customers);
