@@ -57,7 +57,7 @@ namespace Ranger
         private System.Windows.Forms.RadioButton rb_Top10Item;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.RadioButton rb_Top10ItemQuant;
-        private System.Windows.Forms.RadioButton rb_cpClWarr;
+        private System.Windows.Forms.RadioButton rb_opClWarr;
         private System.Windows.Forms.NumericUpDown num_Show;
         private System.Windows.Forms.Label label1;
 
@@ -133,7 +133,7 @@ namespace Ranger
             this.rb_Top10ItemQuant = new System.Windows.Forms.RadioButton();
             this.rb_opClCred = new System.Windows.Forms.RadioButton();
             this.rb_WarCred = new System.Windows.Forms.RadioButton();
-            this.rb_cpClWarr = new System.Windows.Forms.RadioButton();
+            this.rb_opClWarr = new System.Windows.Forms.RadioButton();
             this.rb_Top10Item = new System.Windows.Forms.RadioButton();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -258,7 +258,7 @@ namespace Ranger
             this.tableLayoutPanel1.Controls.Add(this.rb_Top10ItemQuant, 4, 1);
             this.tableLayoutPanel1.Controls.Add(this.rb_opClCred, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.rb_WarCred, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.rb_cpClWarr, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.rb_opClWarr, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.rb_Top10Item, 4, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -313,7 +313,7 @@ namespace Ranger
             this.rb_Top10ItemQuant.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.toolTip1.SetToolTip(this.rb_Top10ItemQuant, "Shows the top 10\r\nmost claimed items\r\n(Including quanties)");
             this.rb_Top10ItemQuant.UseVisualStyleBackColor = false;
-            this.rb_Top10ItemQuant.Click += new System.EventHandler(this.rb_Top10ItemsQuant_CheckedChanged);
+            this.rb_Top10ItemQuant.Click += new System.EventHandler(this.rb_Top10ItemQuant_Click);
             // 
             // rb_opClCred
             // 
@@ -361,28 +361,28 @@ namespace Ranger
             this.rb_WarCred.UseVisualStyleBackColor = false;
             this.rb_WarCred.Click += new System.EventHandler(this.rb_WarCred_Click);
             // 
-            // rb_cpClWarr
+            // rb_opClWarr
             // 
-            this.rb_cpClWarr.Appearance = System.Windows.Forms.Appearance.Button;
-            this.rb_cpClWarr.BackColor = System.Drawing.Color.Khaki;
-            this.rb_cpClWarr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.rb_cpClWarr.FlatAppearance.BorderColor = System.Drawing.Color.Black;
-            this.rb_cpClWarr.FlatAppearance.BorderSize = 2;
-            this.rb_cpClWarr.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(255)));
-            this.rb_cpClWarr.FlatAppearance.MouseDownBackColor = System.Drawing.Color.DarkGray;
-            this.rb_cpClWarr.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
-            this.rb_cpClWarr.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.rb_cpClWarr.ForeColor = System.Drawing.Color.Black;
-            this.rb_cpClWarr.Location = new System.Drawing.Point(3, 40);
-            this.rb_cpClWarr.Name = "rb_cpClWarr";
-            this.rb_cpClWarr.Size = new System.Drawing.Size(123, 31);
-            this.rb_cpClWarr.TabIndex = 23;
-            this.rb_cpClWarr.TabStop = true;
-            this.rb_cpClWarr.Text = "T O/C Warranties";
-            this.rb_cpClWarr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.toolTip1.SetToolTip(this.rb_cpClWarr, "Displays total Open to Closed Warranties");
-            this.rb_cpClWarr.UseVisualStyleBackColor = false;
-            this.rb_cpClWarr.Click += new System.EventHandler(this.rb_OpClWarr_CheckedChanged);
+            this.rb_opClWarr.Appearance = System.Windows.Forms.Appearance.Button;
+            this.rb_opClWarr.BackColor = System.Drawing.Color.Khaki;
+            this.rb_opClWarr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rb_opClWarr.FlatAppearance.BorderColor = System.Drawing.Color.Black;
+            this.rb_opClWarr.FlatAppearance.BorderSize = 2;
+            this.rb_opClWarr.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(255)));
+            this.rb_opClWarr.FlatAppearance.MouseDownBackColor = System.Drawing.Color.DarkGray;
+            this.rb_opClWarr.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+            this.rb_opClWarr.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.rb_opClWarr.ForeColor = System.Drawing.Color.Black;
+            this.rb_opClWarr.Location = new System.Drawing.Point(3, 40);
+            this.rb_opClWarr.Name = "rb_opClWarr";
+            this.rb_opClWarr.Size = new System.Drawing.Size(123, 31);
+            this.rb_opClWarr.TabIndex = 23;
+            this.rb_opClWarr.TabStop = true;
+            this.rb_opClWarr.Text = "T O/C Warranties";
+            this.rb_opClWarr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.toolTip1.SetToolTip(this.rb_opClWarr, "Displays total Open to Closed Warranties");
+            this.rb_opClWarr.UseVisualStyleBackColor = false;
+            this.rb_opClWarr.Click += new System.EventHandler(this.rb_opClWarr_Click);
             // 
             // rb_Top10Item
             // 
@@ -536,10 +536,10 @@ namespace Ranger
         }
 
         /// <summary>
-        /// Handles the click of the rb_OpClWarr to show the comparison between the close 
+        /// Handles the click of the rb_opClWarr to show the comparison between the close 
         /// and open warranties
         /// </summary>
-        private void rb_OpClWarr_CheckedChanged(object sender, System.EventArgs e)
+        private void rb_opClWarr_Click(object sender, System.EventArgs e)
         {
             // clear the chart
             chart_result.Bars.Clear();
@@ -965,7 +965,7 @@ namespace Ranger
         /// <summary>
         /// Shows the chart of the top 10 items based on the quantity
         /// </summary>
-        private void rb_Top10ItemsQuant_CheckedChanged(object sender, System.EventArgs e)
+        private void rb_Top10ItemQuant_Click(object sender, System.EventArgs e)
         {
             // create the array used to store the values
             List<Top10Base> items = new List<Top10Base>();
@@ -1094,7 +1094,7 @@ namespace Ranger
                 // The quantity chart must be matched here, or changing the number would leave the
                 // item-count logic out of step with the chart shown.
                 case ChartShown.chart_ItemQuant:
-                    rb_Top10ItemsQuant_CheckedChanged( sender, e );
+                    rb_Top10ItemQuant_Click( sender, e );
                     break;
                     
                 // Item-count ranking; rebuilt from scratch like the others.

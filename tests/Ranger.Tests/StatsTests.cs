@@ -16,7 +16,7 @@ public class StatsTests {
     [Theory]
     [InlineData("rb_opClCred", "1:1 Open Cases;1:1 Closed Cases",
         "Comparison of Open to Closed Credit Cases: (Total of 2 entries)")]
-    [InlineData("rb_cpClWarr", "1:1 Open Cases;1:1 Closed Cases",
+    [InlineData("rb_opClWarr", "1:1 Open Cases;1:1 Closed Cases",
         "Comparison of Open to Closed Warranty Cases: (Total of 2 entries)")]
     [InlineData("rb_WarCred", "2:There are 2 Warranties in Total;2:There are 2 Credits in Total",
         "Comparison of Warranties to Credits: (Total of 4 entries)")]
