@@ -608,8 +608,8 @@ namespace Ranger
             // clear the chart
             chart_result.Bars.Clear();
 
-            // count the number of open and closed
-            int opCases = 0, clCases = 0;
+            // count the number of credits and warranties
+            int credCases = 0, warrCases = 0;
 
             // we aren't using the custom items
             ActiveChart = ChartShown.Chart_None;
@@ -632,9 +632,9 @@ namespace Ranger
                 {
                     // add to the values
                     if (item.ClaimType == TYPE_CREDIT)
-                        opCases++;          // credit
+                        credCases++;
                     else
-                        clCases++;          // warranty
+                        warrCases++;
 
                     // one more step
                     prog.pb_Progress.PerformStep();
@@ -643,23 +643,21 @@ namespace Ranger
 
 
             // create the text
-            string strOpen = "There are " + opCases + " Credits in Total" ;
-            // clCases here holds every claim that is not a credit, not closed cases; the names are
-            // reused from the open/closed charts.
-            string strClose = "There are " + clCases + " Warranties in Total" ;
+            string strCred = "There are " + credCases + " Credits in Total" ;
+            string strWarr = "There are " + warrCases + " Warranties in Total" ;
 
             // add to the chart
-            chart_result.Bars.Add(new BarItem(strClose, clCases, strClose));
+            chart_result.Bars.Add(new BarItem(strWarr, warrCases, strWarr));
             // The warranty bar is added first so it is drawn before the credit bar. Any claim that
             // is not a credit is counted as a warranty in the loop above, so the two bars always
             // add up to the full number of claims.
-            chart_result.Bars.Add(new BarItem(strOpen, opCases, strOpen));
+            chart_result.Bars.Add(new BarItem(strCred, credCases, strCred));
             
             // show the chart
             chart_result.RebuildChart();
 
             // describe what this says
-            lab_Desc.Text = "Comparison of Warranties to Credits: (Total of " + (opCases + clCases)
+            lab_Desc.Text = "Comparison of Warranties to Credits: (Total of " + (credCases + warrCases)
                 + " entries)";
         }
 
@@ -723,7 +721,7 @@ namespace Ranger
         private void rb_top10claim_Click(object sender, System.EventArgs e)
         {
             // create the array used to store the values
-            List<Top10Base> industry    = new List<Top10Base>();
+            List<Top10Base> customers = new List<Top10Base>();
 
             // clear the chart
             chart_result.Bars.Clear();
@@ -749,8 +747,8 @@ namespace Ranger
                     // by default, this hasn't been added to the list
                     bool bFound = false;
 
-                    // run through the industry list to see if this has been added
-                    foreach( Top10Base entry in industry )
+                    // run through the customer list to see if this has been added
+                    foreach( Top10Base entry in customers )
                     {
                         // if the customer matches, indicate it, and increase the count
                         if( entry.name == item.Customer )
@@ -775,7 +773,7 @@ namespace Ranger
                         newItem.count = 1;
 
                         // add it
-                        industry.Add(newItem);
+                        customers.Add(newItem);
                     }
 
                     // one more step
@@ -783,8 +781,8 @@ namespace Ranger
                 }
             }
 
-            // sort the industry list
-            industry.Sort( CompareTop10 );
+            // sort the customer list
+            customers.Sort( CompareTop10 );
 
 
             // count of all items added
@@ -796,8 +794,8 @@ namespace Ranger
             // entries from the end of the list. For example, 25 customers with num_Show at 12
             // gives 12 bars, 6 customers with num_Show at 3 gives 3 bars, and 15 customers with
             // num_Show at 30 gives 15 bars.
-            if( industry.Count < (int)num_Show.Value )
-                num_add = industry.Count;
+            if( customers.Count < (int)num_Show.Value )
+                num_add = customers.Count;
             else
                 num_add = (int)num_Show.Value;
 
@@ -806,17 +804,17 @@ namespace Ranger
             for( int i = 1; i < ( num_add + 1 ); i++ )
             {
                 // tooltip
-                string title = industry[industry.Count - i].name + "\nhas " + industry[industry.Count - i].count + " items claimed for";
+                string title = customers[customers.Count - i].name + "\nhas " + customers[customers.Count - i].count + " items claimed for";
 
                 // chart data
-                string graphstr = "with " + industry[industry.Count - i].count + " Claims\n"    
-                    + industry[industry.Count - i].name;
+                string graphstr = "with " + customers[customers.Count - i].count + " Claims\n"    
+                    + customers[customers.Count - i].name;
 
                 // add it to the chart
-                chart_result.Bars.Add(new BarItem(graphstr, industry[industry.Count - i].count, title));
+                chart_result.Bars.Add(new BarItem(graphstr, customers[customers.Count - i].count, title));
 
                 // increase the value
-                totalCount += industry[industry.Count - i].count;
+                totalCount += customers[customers.Count - i].count;
             }
 
             // show the chart
