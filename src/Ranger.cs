@@ -399,10 +399,10 @@ namespace Ranger {
 							// the customer and item files. The continue then tries to open the
 							// writer again with the chosen name.
 							if (Cases.HasChanged == true) {
-								DialogResult x = MessageBox.Show("Do you want to save the current Database?", "Save Database",
+								DialogResult result = MessageBox.Show("Do you want to save the current Database?", "Save Database",
 									MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 								// Just have one choice, either they want to save or they don't
-								if (x == DialogResult.Yes) {
+								if (result == DialogResult.Yes) {
 									SaveFileDialog sfd = new SaveFileDialog();
 									sfd.FileName = Filename;
 									sfd.Filter = "Ranger Data Files(*.rang)|*.rang";

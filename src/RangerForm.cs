@@ -123,7 +123,7 @@ namespace Ranger {
         
         private int _sel;
         
-        private Comparer _comparer;
+        private Comparer _warrcomp;
         
         private Comparer _credcomp;
         
@@ -953,7 +953,7 @@ namespace Ranger {
         /// </summary>
         private Comparer WarrComp {
             get {
-                return this._comparer;
+                return this._warrcomp;
             }
         }
 
@@ -1064,7 +1064,7 @@ namespace Ranger {
             cb_FiltCred.Checked = true;
             // New comparers replace the previous ones on every open, so no sort state from the
             // previous file carries over.
-            _comparer = new Comparer(lv_Warranties);
+            _warrcomp = new Comparer(lv_Warranties);
             lv_Warranties.ListViewItemSorter = WarrComp;
             _credcomp = new Comparer(lv_Credit);
             lv_Credit.ListViewItemSorter = CredComp;
@@ -1165,8 +1165,8 @@ namespace Ranger {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btn_About_Click(object sender, EventArgs e) {
-            using (About i = new About()) {
-                i.ShowDialog();
+            using (About form = new About()) {
+                form.ShowDialog();
             }
         }
         
