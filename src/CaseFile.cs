@@ -74,8 +74,7 @@ namespace Ranger
             Add(nCase);
             // Add appends at the end, so the returned index is normally Count - 1. The index is
             // found by searching the list with IndexOf.
-            int finalindex = IndexOf(nCase);
-            return finalindex;
+            return IndexOf(nCase);
         }
 
         /// <summary>
@@ -96,8 +95,7 @@ namespace Ranger
         {
             var nCase = new Claim(claimtype, claimNum, cust, notes, item, quant);
             Add(nCase);
-            int finalindex = IndexOf(nCase);
-            return finalindex;
+            return IndexOf(nCase);
 
         }
 
@@ -117,8 +115,7 @@ namespace Ranger
         {
             var nCase = new Claim(claimtype, claimNum, cust, notes);
             Add(nCase);
-            int finalindex = IndexOf(nCase);
-            return finalindex;
+            return IndexOf(nCase);
 
         }
 
@@ -353,8 +350,7 @@ namespace Ranger
             // case-sensitive comparison, so "ab1" does not match "AB1".
             for (int i = 0; i < Count; ++i) 
             {
-                string me = GetClaimNumber(i);
-                if (me == str) 
+                if (GetClaimNumber(i) == str) 
                 {
                     return i;
                 }
@@ -481,11 +477,9 @@ namespace Ranger
         {
             if (index >= 0 && index < Count) 
             {
-                String str = GetClaimNumber(index);
-                string tocheck = "RAC";
                 // String.Contains is ordinal and case-sensitive, so "RAC-10" is a credit and
                 // "rac-10" is not. A null claim number throws NullReferenceException.
-                return str.Contains(tocheck);
+                return GetClaimNumber(index).Contains("RAC");
             } 
             return false;
         }
@@ -501,11 +495,9 @@ namespace Ranger
         {
             if (index >= 0 && index < Count) 
             {
-                String str = GetClaimNumber(index);
-                string tocheck = "RAC";
                 // Within range this is the exact negation of IsACredit. For an out-of-range index
                 // both return false.
-                return !str.Contains(tocheck);
+                return !GetClaimNumber(index).Contains("RAC");
             } 
             return false;
         }

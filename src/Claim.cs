@@ -41,12 +41,11 @@ namespace Ranger {
         /// A new open claim with no item lines. All three dates are the time it was made.
         /// </summary>
         public Claim(int claimtype, string claimNum, string cust, string notes) {
-            DateTime now = DateTime.Now;
             _claimType = claimtype;
             _claimNumber = claimNum;
             _customer = cust;
             _notes = notes;
-            _dateCreated = _dateModified = _dateCompleted = now;
+            _dateCreated = _dateModified = _dateCompleted = DateTime.Now;
             _isOpen = true;
             HasChanged = true;
         }
